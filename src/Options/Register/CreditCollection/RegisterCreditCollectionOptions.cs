@@ -1,0 +1,20 @@
+namespace solneVik.Synchronization.Core.Options.Register.CreditCollection;
+
+/// <summary>
+/// The converter maps "RegisterCreditCollection" to this class, not to
+/// MyKEY4CreditCollectionOptions.
+/// </summary>
+public sealed class RegisterCreditCollectionOptions : ConnectorConfigurationBase<RegisterCreditCollectionSourceConfiguration>
+{
+    public override string Type => nameof(SynchroType.RegisterCreditCollection);
+}
+
+public sealed class RegisterCreditCollectionSourceConfiguration : SourceConfigurationBase
+{
+    /// <summary>
+    /// RegisterEventId is an int and EventId is a Guid; both come from the JSON.
+    /// </summary>
+    public int RegisterEventId { get; set; }
+    public Guid EventId { get; set; }
+    public string Key { get; set; } = string.Empty;
+}
