@@ -6,10 +6,9 @@ using solneVik.Scheduler.Core.Configurations;
 namespace solneVik.Synchronization.Core.Options;
 
 /// <summary>
-/// The converter attribute sends any ConnectorConfigurationBase through TaskOptionsConverter, which
-/// picks the concrete options class from the root "Type" property.
+/// Read as a SchedulerConfiguration through TaskOptionsConverter, which picks the concrete options
+/// class from the root "Type" property.
 /// </summary>
-[JsonConverter(typeof(TaskOptionsConverter))]
 public abstract class ConnectorConfigurationBase<TSource>:SchedulerConfiguration
     where TSource: SourceConfigurationBase
 {
@@ -44,7 +43,7 @@ public abstract class SourceConfigurationBase
 /// Dispatches on the root "Type" string. Each new SynchroType value needs a matching arm in
 /// Deserialize, or reading it throws NotSupportedException.
 /// </summary>
-public sealed class TaskOptionsConverter: JsonConverter<ConnectorConfigurationBase<SourceConfigurationBase>>
+public sealed class TaskOptionsConverter: JsonConverter<SchedulerConfiguration>
 {
     /// <summary>
     /// Returns false instead of throwing for invalid JSON, a missing or unknown Type, or options
@@ -72,10 +71,10 @@ public sealed class TaskOptionsConverter: JsonConverter<ConnectorConfigurationBa
 
 
     public override bool CanConvert(Type typeToConvert)
-      => typeof(ConnectorConfigurationBase<SourceConfigurationBase>).IsAssignableFrom(typeToConvert);
+      => typeToConvert == typeof(SchedulerConfiguration);
 
     /// <inheritdoc />
-    public override ConnectorConfigurationBase<SourceConfigurationBase>? Read(
+    public override SchedulerConfiguration? Read(
         ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
     {
         // ParseValue consumes the whole value, so the reader ends up past the object on both
@@ -83,13 +82,13 @@ public sealed class TaskOptionsConverter: JsonConverter<ConnectorConfigurationBa
         using var doc = JsonDocument.ParseValue(ref reader);
         // A missing or unknown Type gives null rather than an exception.
         return TryParseSynchroType(doc, out var type)
-            ? (ConnectorConfigurationBase<SourceConfigurationBase>)Deserialize(doc.RootElement, type, options)
+            ? Deserialize(doc.RootElement, type, options)
             : null;
     }
 
     /// <inheritdoc />
     public override void Write(
-        Utf8JsonWriter writer, ConnectorConfigurationBase<SourceConfigurationBase> value, JsonSerializerOptions options)
+        Utf8JsonWriter writer, SchedulerConfiguration value, JsonSerializerOptions options)
         => JsonSerializer.Serialize(writer, value, value.GetType(), options);
 
     // Deserialisation method
@@ -112,6 +111,7 @@ public sealed class TaskOptionsConverter: JsonConverter<ConnectorConfigurationBa
             SynchroType.RegisterCreditCollection => JsonSerializer.Deserialize<Register.CreditCollection.RegisterCreditCollectionOptions>(raw, options)!,
             SynchroType.RegisterSupport => JsonSerializer.Deserialize<Register.Support.RegisterSupportSynchronizationOptions>(raw, options)!,
             SynchroType.RegisterAbstracts => JsonSerializer.Deserialize<Register.Abstracts.RegisterAbstractsSynchronizationOptions>(raw, options)!,
+            SynchroType.MyKEY4CreditCollection => JsonSerializer.Deserialize<MyKEY4CreditCollect.MyKEY4CreditCollectionOptions>(raw, options)!,
             _ => throw new NotSupportedException($"{nameof(SynchroType)} {type} is not supported")
         };
 
@@ -126,7 +126,8 @@ public sealed class TaskOptionsConverter: JsonConverter<ConnectorConfigurationBa
         // Check specific type keyword
 
         // 1) La racine a-t-elle la forme attendue ?
-        if (doc.RootElement.TryGetProperty("Type", out var typeElt) &&
+        if (doc.RootElement.ValueKind == JsonValueKind.Object &&
+            doc.RootElement.TryGetProperty("Type", out var typeElt) &&
             typeElt.ValueKind == JsonValueKind.String &&
             Enum.TryParse(typeElt.GetString(), ignoreCase: true, out type))
         {

@@ -1,12 +1,11 @@
 namespace solneVik.Synchronization.Core.Options.MyKEY4CreditCollect;
 
 /// <summary>
-/// Uses the same Type as RegisterCreditCollectionOptions, but the converter always deserialises
-/// that Type to the other class.
+/// The Type value routes JSON with Type "MyKEY4CreditCollection" to this class.
 /// </summary>
 public sealed class MyKEY4CreditCollectionOptions : Options.ConnectorConfigurationBase<MyKEY4CreditCollectionSourceConfiguration>
 {
-    public override string Type => nameof(SynchroType.RegisterCreditCollection);
+    public override string Type => nameof(SynchroType.MyKEY4CreditCollection);
 }
 
 public sealed class MyKEY4CreditCollectionSourceConfiguration: Options.SourceConfigurationBase

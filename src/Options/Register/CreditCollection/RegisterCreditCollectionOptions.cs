@@ -1,8 +1,7 @@
 namespace solneVik.Synchronization.Core.Options.Register.CreditCollection;
 
 /// <summary>
-/// The converter maps "RegisterCreditCollection" to this class, not to
-/// MyKEY4CreditCollectionOptions.
+/// The Type value routes JSON with Type "RegisterCreditCollection" to this class.
 /// </summary>
 public sealed class RegisterCreditCollectionOptions : ConnectorConfigurationBase<RegisterCreditCollectionSourceConfiguration>
 {
