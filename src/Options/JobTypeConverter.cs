@@ -99,7 +99,7 @@ public sealed class TaskOptionsConverter: JsonConverter<SchedulerConfiguration>
         var raw = root.GetRawText();
 
 
-        SchedulerConfiguration schedulerConfiguration= type switch
+        return type switch
         {
             SynchroType.ErsContact => JsonSerializer.Deserialize<ErsContact.ErsContactSynchronizationOptions>(raw, options)!,
             SynchroType.ErsEventManagement => JsonSerializer.Deserialize<ErsEventManagement.ErsEventManagementSynchronizationOptions>(raw, options)!,
@@ -114,8 +114,6 @@ public sealed class TaskOptionsConverter: JsonConverter<SchedulerConfiguration>
             SynchroType.MyKEY4CreditCollection => JsonSerializer.Deserialize<MyKEY4CreditCollect.MyKEY4CreditCollectionOptions>(raw, options)!,
             _ => throw new NotSupportedException($"{nameof(SynchroType)} {type} is not supported")
         };
-
-        return schedulerConfiguration;
     }
 
     /// <summary>
